@@ -1,0 +1,2 @@
+<%@ Page Language="C#" %>
+<a href="AdminProductMaster.aspx">Product Master</a>

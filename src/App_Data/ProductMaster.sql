@@ -1,0 +1,1 @@
+CREATE TABLE ProductMaster (ProductID serial PRIMARY KEY, Product text NOT NULL);
