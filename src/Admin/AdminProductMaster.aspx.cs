@@ -65,11 +65,9 @@ public partial class Admin_AdminProductMaster : System.Web.UI.Page, IButtonEvent
     }
     public bool AddButtonClicked()
     {
-        bool result = false;
-        // Response.Redirect ends the request here, so the following lines never run.
+        // Response.Redirect ends the request here, so the return below never runs.
         Response.Redirect("AddProduct.aspx?ProductId=" + 0 + "");
-        result = true;
-        return result;
+        return true;
     }
     public bool EditButtonClicked()
     {
