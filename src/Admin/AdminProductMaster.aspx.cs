@@ -26,7 +26,7 @@ public partial class Admin_AdminProductMaster : System.Web.UI.Page, IButtonEvent
         if (!IsPostBack)
         {
 
-            Label lblPageHEading = (Master.FindControl("lblPageHEading").FindControl("lblPageHEading") as Label);
+            Label lblPageHEading = (Master.FindControl("lblPageHEading") as Label);
             lblPageHEading.Text = "Product Master";
 
             FillProduct();
